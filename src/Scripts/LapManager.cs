@@ -4,6 +4,11 @@ using UnityEngine.SceneManagement;
 
 public partial class LapManager : MonoBehaviour
 {
+    public Transform[] TotalWaypoints;
+    public GameObject CurrentWaypoint;
+    public Transform target;
+    public int CurrentWaypointnumber, CurrentLap, TotalLaps;
+    public float inBetweenDistance;
     public LapManager()
     {
         inBetweenDistance = 5;
